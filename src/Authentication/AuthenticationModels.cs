@@ -38,21 +38,20 @@ namespace MitaLix.ClockWorksClientPortal.Entity.Authentication
 	{
 		protected override ValidationResult IsValid(object value, ValidationContext validationContext)
 		{
-
 			var policy = (validationContext.ObjectInstance as IPasswordPolicyHolderModel)?.PasswordPolicy;
 
 			if (policy == null) return new ValidationResult("Failed password policy check.", new string[] { validationContext.MemberName });
 
 			// check password policy
-			if (!policy.EnforcePasswordPolicy) return System.ComponentModel.DataAnnotations.ValidationResult.Success;
+			if (!policy.EnforcePasswordPolicy) return ValidationResult.Success;
 
 			// A null value is checked as an empty string, so it fails any positive minimum.
 			var password = value == null ? "" : value.ToString();
 
 			// Checks run in this order and stop at the first failure, so only one message is
 			// reported. A minimum of 0 or less skips its check.
-			if ((policy.MinimumLengthLowercase > 0 && password.Count(x =>
-								System.Char.IsLower(x)) < policy.MinimumLengthLowercase))
+			if (policy.MinimumLengthLowercase > 0 && password.Count(x =>
+								System.Char.IsLower(x)) < policy.MinimumLengthLowercase)
 				return new ValidationResult("Your password must have at least one lowercase character.", new string[] { validationContext.MemberName });
 
 			if (policy.MinimumLengthNumeric > 0 && password.Count(x =>
