@@ -30,8 +30,8 @@ namespace MitaLix.ClockWorksClientPortal.Entity.Claims
 		/// </summary>
 		public static string GetUserInitials(this ClaimsPrincipal principal)
 		{
-			char firstInitial = ((principal.GetFirstName()) ?? "").Trim().FirstOrDefault().ToString().ToUpper().FirstOrDefault();
-			char lastInitial = ((principal.GetLastName()) ?? "").Trim().FirstOrDefault().ToString().ToUpper().FirstOrDefault();
+			char firstInitial = (principal.GetFirstName() ?? "").Trim().FirstOrDefault().ToString().ToUpper().FirstOrDefault();
+			char lastInitial = (principal.GetLastName() ?? "").Trim().FirstOrDefault().ToString().ToUpper().FirstOrDefault();
 
 			return firstInitial.ToString() + lastInitial.ToString();
 		}
