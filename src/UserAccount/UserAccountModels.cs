@@ -76,8 +76,7 @@ namespace MitaLix.ClockWorksClientPortal.Entity.UserAccount
 	public class ForgotUserPasswordInitiateRequestModel
 	{
 		public string Email { get; set; }
-		public Common.Notifications.
-			eNotificationTypeModel NotificationType { get; set; }
+		public Common.Notifications.eNotificationTypeModel NotificationType { get; set; }
 	}
 
 	public class ForgotUserPasswordInitiateResultModel
